@@ -135,7 +135,7 @@ namespace CATROMStudio
             {
                 var lines = txtInputText.Text
                     .Replace("\r", "")
-                    .Split('\n', StringSplitOptions.RemoveEmptyEntries);
+                    .Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
 
                 foreach (var line in lines)
                 {
