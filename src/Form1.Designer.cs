@@ -120,6 +120,7 @@ namespace CATROMStudio
             lstFrames.Size = new Size(192, 334);
             lstFrames.TabIndex = 4;
             lstFrames.SelectedIndexChanged += lstFrames_SelectedIndexChanged;
+            lstFrames.DoubleClick += lstFrames_DoubleClick;
             // 
             // statusStrip1
             // 
@@ -484,6 +485,7 @@ namespace CATROMStudio
             Controls.Add(btnExportBin);
             Controls.Add(btnGenerateFrames);
             Controls.Add(txtInputText);
+            Font = new Font("Segoe UI", 9F, FontStyle.Regular, GraphicsUnit.Point, 0);
             Icon = (Icon)resources.GetObject("$this.Icon");
             Name = "Form1";
             StartPosition = FormStartPosition.CenterScreen;
