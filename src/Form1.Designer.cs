@@ -306,7 +306,7 @@ namespace CATROMStudio
             // lblRomSize
             // 
             lblRomSize.AutoSize = true;
-            lblRomSize.Location = new Point(544, 184);
+            lblRomSize.Location = new Point(544, 232);
             lblRomSize.Name = "lblRomSize";
             lblRomSize.Size = new Size(0, 15);
             lblRomSize.TabIndex = 25;
@@ -314,7 +314,7 @@ namespace CATROMStudio
             // lblFreeBytes
             // 
             lblFreeBytes.AutoSize = true;
-            lblFreeBytes.Location = new Point(544, 208);
+            lblFreeBytes.Location = new Point(544, 256);
             lblFreeBytes.Name = "lblFreeBytes";
             lblFreeBytes.Size = new Size(0, 15);
             lblFreeBytes.TabIndex = 26;
@@ -322,7 +322,7 @@ namespace CATROMStudio
             // lblFrameCount
             // 
             lblFrameCount.AutoSize = true;
-            lblFrameCount.Location = new Point(544, 232);
+            lblFrameCount.Location = new Point(544, 280);
             lblFrameCount.Name = "lblFrameCount";
             lblFrameCount.Size = new Size(0, 15);
             lblFrameCount.TabIndex = 27;
@@ -330,7 +330,7 @@ namespace CATROMStudio
             // lblChecksum
             // 
             lblChecksum.AutoSize = true;
-            lblChecksum.Location = new Point(544, 256);
+            lblChecksum.Location = new Point(544, 304);
             lblChecksum.Name = "lblChecksum";
             lblChecksum.Size = new Size(0, 15);
             lblChecksum.TabIndex = 28;
