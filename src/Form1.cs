@@ -432,9 +432,9 @@ namespace CATROMStudio
         }
 
         /// <summary>
-        /// Builds a whole bank at once: 64 glitch + 38 macro words + 61 scroll frames + 256 counter
-        /// frames + 8 final words = 427 frames, or 1708 bytes. Appended to an empty ROM, that
-        /// leaves 340 of 2048 bytes free.
+        /// Builds a whole bank at once: 64 glitch + 38 macro words + 62 scroll frames + 256 counter
+        /// frames + 8 final words = 428 frames, or 1712 bytes. Appended to an empty ROM, that
+        /// leaves 336 of 2048 bytes free.
         /// </summary>
         private void btnGenerateSystemRom_Click(object sender, EventArgs e)
         {
