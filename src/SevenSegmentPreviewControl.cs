@@ -7,6 +7,13 @@ namespace CATROMStudio;
 /// </summary>
 public class SevenSegmentPreviewControl : Control
 {
+    // Segments a..g and the decimal point as (left, top, width, height) in grid units.
+    private static readonly RectangleF[] Segments =
+    {
+        new(1, 0, 4, 1), new(5, 1, 1, 4), new(5, 6, 1, 4), new(1, 10, 4, 1),
+        new(0, 6, 1, 4), new(0, 1, 1, 4), new(1, 5, 4, 1), new(6.2f, 10, 0.8f, 1)
+    };
+
     private byte[] _bytes = { 0xFF, 0xFF, 0xFF, 0xFF };
 
     public SevenSegmentPreviewControl()
@@ -26,8 +33,8 @@ public class SevenSegmentPreviewControl : Control
     {
         base.OnPaint(e);
 
-        // Each digit cell is a quarter of the width; segments are laid out on a 6 x 10 grid
-        // inside it, with a thickness of one grid unit.
+        // Each digit cell is a quarter of the width; a digit and its point fill a 7 x 11 grid,
+        // centred in the cell, with segments one grid unit thick.
         float cell = Width / 4f;
         float unit = Math.Min(cell / 8f, Height / 12f);
 
@@ -39,17 +46,9 @@ public class SevenSegmentPreviewControl : Control
             float x = digit * cell + (cell - 7 * unit) / 2;
             float y = (Height - 11 * unit) / 2;
 
-            // a, b, c, d, e, f, g as (left, top, width, height) in grid units.
-            var segments = new[]
-            {
-                new RectangleF(1, 0, 4, 1), new RectangleF(5, 1, 1, 4), new RectangleF(5, 6, 1, 4),
-                new RectangleF(1, 10, 4, 1), new RectangleF(0, 6, 1, 4), new RectangleF(0, 1, 1, 4),
-                new RectangleF(1, 5, 4, 1), new RectangleF(6.2f, 10, 0.8f, 1)
-            };
-
             for (int bit = 0; bit < 8; bit++)
             {
-                var s = segments[bit];
+                var s = Segments[bit];
                 var brush = (_bytes[digit] & (1 << bit)) == 0 ? lit : unlit;
                 e.Graphics.FillRectangle(brush, x + s.X * unit, y + s.Y * unit, s.Width * unit, s.Height * unit);
             }
