@@ -41,10 +41,11 @@ public class SevenSegmentPreviewControl : Control
         using var lit = new SolidBrush(Color.Red);
         using var unlit = new SolidBrush(Color.FromArgb(48, 0, 0));
 
-        for (int digit = 0; digit < 4 && digit < _bytes.Length; digit++)
+        float y = (Height - 11 * unit) / 2;
+
+        for (int digit = 0; digit < 4; digit++)
         {
             float x = digit * cell + (cell - 7 * unit) / 2;
-            float y = (Height - 11 * unit) / 2;
 
             for (int bit = 0; bit < 8; bit++)
             {
