@@ -5,6 +5,8 @@ namespace CATROMStudio.Tests;
 /// <summary>Drives a shown Form1 the way a user does: by its controls' designer names.</summary>
 public class Form1Tests : IDisposable
 {
+    private static readonly string[] ValueLabels = { "lblRomSize", "lblFreeBytes", "lblFrameCount", "lblChecksum" };
+
     private readonly Form1 _form = new();
 
     public Form1Tests()
@@ -101,7 +103,7 @@ public class Form1Tests : IDisposable
         Assert.Equal("Memory available: 98.4%", Status("toolStripMemoryAvailable"));
         Assert.Equal(new[] { "0000", "0010" }, HexRows().Select(r => r[0]));
         Assert.Equal(new[] { "label5", "label7", "label6", "label8" }.Select(n => Find<Label>(n).Top),
-            new[] { "lblRomSize", "lblFreeBytes", "lblFrameCount", "lblChecksum" }.Select(n => Find<Label>(n).Top));
+            ValueLabels.Select(n => Find<Label>(n).Top));
 
         Find<NumericUpDown>("nudHex").Value = 0;
         Press("btnGenerateHexCounter");
@@ -191,7 +193,7 @@ public class Form1Tests : IDisposable
         .Where(r => !r.IsNewRow).Select(r => r.Cells.Cast<DataGridViewCell>().Select(c => (string)c.Value).ToArray()).ToList();
 
     private void AssertRom(params string[] expected) =>
-        Assert.Equal(expected, new[] { "lblRomSize", "lblFreeBytes", "lblFrameCount", "lblChecksum" }.Select(n => Find<Label>(n).Text));
+        Assert.Equal(expected, ValueLabels.Select(n => Find<Label>(n).Text));
 
     private static int LitPixels(Control control, int fromX, int toX)
     {
