@@ -172,7 +172,7 @@ namespace CATROMStudio
             }
 
             // For example, 100 frames use 400 bytes and leave 1648 free, shown as 80.5%.
-            double memoryAvailable = ((double)freeBytes / 2048.0) * 100.0;
+            double memoryAvailable = freeBytes / 2048.0 * 100.0;
 
             progressRomUsage.Maximum = 2048;
             // ToolStripProgressBar throws if Value exceeds Maximum. Appending has no size limit,
