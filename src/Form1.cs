@@ -115,9 +115,7 @@ namespace CATROMStudio
             _generatedFrames.Clear();
             lstFrames.Items.Clear();
 
-            var animationMode = chkAnimation.Checked;
-
-            if (animationMode)
+            if (chkAnimation.Checked)
             {
                 // Line breaks become spaces, so multi-line input scrolls as a single line.
                 string input = txtInputText.Text.Replace("\r", "").Replace("\n", " ");
