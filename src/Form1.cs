@@ -24,7 +24,6 @@ namespace CATROMStudio
         private CheckBox chkPadTo2kB;
         private Label label4;
         private CheckBox chkAnimation;
-        private DataGridView dataGridView1;
         private Label labelHexView;
         private DataGridView dgvHexView;
         private List<CatromFrame> _romFrames = new();
